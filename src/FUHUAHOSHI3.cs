@@ -1,0 +1,21 @@
+using BepInEx;
+using BepInEx.Logging;
+using ModelReplacement;
+using ModelReplacement.AvatarBodyUpdater;
+using UnityEngine;
+
+namespace ModelReplacement
+{
+    public class FUHUAHOSHI3 : BodyReplacementBase
+    {
+        override protected GameObject LoadAssetsAndReturnModel()
+        {
+            // Must match the prefab name inside the bundle; Unity's LoadAsset returns null when no
+            // asset has this name.
+            string assetName = "FuHuaHoSHI3";
+            var model = Assets.MainAssetBundle.LoadAsset<GameObject>(assetName);
+            return model;
+        }
+
+    }
+}
