@@ -1,7 +1,6 @@
 using BepInEx;
 using ModelReplacement;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 namespace ModelReplacement
 {

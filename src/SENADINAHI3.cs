@@ -1,7 +1,6 @@
 using BepInEx;
 using BepInEx.Logging;
 using ModelReplacement;
-using ModelReplacement.AvatarBodyUpdater;
 using UnityEngine;
 
 namespace ModelReplacement
