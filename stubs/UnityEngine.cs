@@ -15,7 +15,6 @@ namespace UnityEngine
 
     public class Component : Object
     {
-        public GameObject gameObject { get; internal set; }
     }
 
     public class MonoBehaviour : Component
@@ -38,7 +37,6 @@ namespace UnityEngine
         public Component AddComponent(Type componentType)
         {
             var component = (Component)Activator.CreateInstance(componentType);
-            component.gameObject = this;
             components.Add(component);
             for (var type = componentType; type != null; type = type.BaseType)
             {
@@ -65,8 +63,9 @@ namespace UnityEngine
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    if (line.Trim().Length > 0)
-                        bundle.assets[line.Trim()] = new GameObject(line.Trim());
+                    var name = line.Trim();
+                    if (name.Length > 0)
+                        bundle.assets[name] = new GameObject(name);
                 }
             }
             return bundle;
